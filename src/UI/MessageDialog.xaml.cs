@@ -101,7 +101,7 @@ namespace Intuit.Applications.ProSeries.Utils.UI
         #region Events
         /// <summary>
         /// The Close button is also the cancel button, so Esc reaches this handler, but only when
-        /// eClose made it visible.
+        /// eButtonClose made it visible.
         /// </summary>
         private void ButtonClose_Click(object sender, RoutedEventArgs e)
         {
@@ -122,7 +122,7 @@ namespace Intuit.Applications.ProSeries.Utils.UI
         }
 
         /// <summary>
-        /// The Continue and Cancel buttons appear together only for eContinueCancel.
+        /// The Continue and Cancel buttons appear together only for eButtonContinue.
         /// </summary>
         private void ButtonContinue_Click(object sender, RoutedEventArgs e)
         {
