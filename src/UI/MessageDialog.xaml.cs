@@ -59,11 +59,11 @@ namespace Intuit.Applications.ProSeries.Utils.UI
 
             ButtonSelectorChoice = buttonSelectorChoice;
             TitleText = titleText;
-            // The window is its own binding source for the title, message and button visibility.
-            // The properties raise no change notifications, so they must be set before the window
-            // is shown.
-            this.DataContext = this;
             UpdateView(messageContent);
+            // The window is its own binding source for the title, message and button visibility.
+            // The properties raise no change notifications, so they must be set before the
+            // DataContext is.
+            this.DataContext = this;
         }
 
         #endregion //Constructor

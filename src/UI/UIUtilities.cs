@@ -168,10 +168,10 @@ namespace Intuit.Applications.ProSeries.Utils.UI
             token = null;
             endIndex = -1;
 
-            // Only the first "<" and first ">" form the token, so a stray ">" before the tag
-            // yields a malformed token.
+            // The token runs from the first "<" to the first ">" after it, so a ">" before the tag
+            // stays text.
             startIndex = value.IndexOf("<");
-            int testIndex = value.IndexOf(">");
+            int testIndex = value.IndexOf(">", startIndex + 1);
 
             if (startIndex < 0)
                 return false;
@@ -264,8 +264,8 @@ namespace Intuit.Applications.ProSeries.Utils.UI
 
             if (tb != null)
             {
-                // Inlines are appended, not replaced, so setting the property again adds to the
-                // text already shown.
+                // Inlines are replaced, so setting the property again shows only the new text.
+                tb.Inlines.Clear();
                 tb.Inlines.Add(Traverse(value));
             }
         }

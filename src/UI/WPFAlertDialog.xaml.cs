@@ -328,6 +328,11 @@ namespace Intuit.Applications.ProSeries.Utils.UI
         {
             WindowInteropHelper wi = new WindowInteropHelper(this);
             var workingRect = System.Windows.Forms.Screen.FromHandle(wi.Handle).WorkingArea;
+            // The working area is in device pixels; TransformFromDevice turns its corners into WPF
+            // units so they match Left, Top and ActualWidth on high-DPI screens.
+            Matrix mat = HwndSource.FromHwnd(wi.Handle).CompositionTarget.TransformFromDevice;
+            var ipTopLeft = mat.Transform(new Point(workingRect.Left, workingRect.Top));
+            var ipBottomRight = mat.Transform(new Point(workingRect.Right, workingRect.Bottom));
 
             switch (_Justify)
             {
@@ -336,20 +341,20 @@ namespace Intuit.Applications.ProSeries.Utils.UI
                     WindowStartupLocation = WindowStartupLocation.CenterScreen;
                     break;
                 case Justify.eLeftTop:
-                    Left = workingRect.Left;
-                    Top = workingRect.Top;
+                    Left = ipTopLeft.X;
+                    Top = ipTopLeft.Y;
                     break;
                 case Justify.eLeftBottom:
-                    Left = workingRect.Left;
-                    Top = workingRect.Bottom - ActualHeight;
+                    Left = ipTopLeft.X;
+                    Top = ipBottomRight.Y - ActualHeight;
                     break;
                 case Justify.eRightTop:
-                    Top = workingRect.Top;
-                    Left = workingRect.Right - ActualWidth;
+                    Top = ipTopLeft.Y;
+                    Left = ipBottomRight.X - ActualWidth;
                     break;
                 case Justify.eRightBottom:
-                    Left = workingRect.Right - ActualWidth;
-                    Top = workingRect.Bottom - ActualHeight;
+                    Left = ipBottomRight.X - ActualWidth;
+                    Top = ipBottomRight.Y - ActualHeight;
                     break;
             }
         }
@@ -561,12 +566,12 @@ namespace Intuit.Applications.ProSeries.Utils.UI
 
         private int GetButtonPairListIndex(Key key)
         {
-            // Only the first character of the key name is used, so digit keys arrive as "D" and
-            // NumPad keys as "N".
-            char keyChar = key.ToString()[0];
-            if (_MappedShortcutKeys.ContainsKey(keyChar))
+            // Only letter keys, whose names are a single character, are matched, so arrow, page,
+            // modifier, digit and NumPad keys close nothing.
+            string keyName = key.ToString();
+            if (keyName.Length == 1 && _MappedShortcutKeys.ContainsKey(keyName[0]))
             {
-                return GetButtonPairListIndex(_MappedShortcutKeys[keyChar]);
+                return GetButtonPairListIndex(_MappedShortcutKeys[keyName[0]]);
             }
             return -1;
         }
