@@ -138,7 +138,7 @@ namespace Intuit.Applications.ProSeries.Utils.UI
                 // matched caption, so keys and values must stay paired in order.
                 _buttonResponse =
                     (uint)
-                        System.Linq.Enumerable.Cast<System.Collections.DictionaryEntry>((System.Collections.IEnumerable)_ButtonPairList)
+                        _ButtonPairList.Cast<System.Collections.DictionaryEntry>()
                             .ElementAt(theIndex)
                             .Value;
                 Close();
@@ -174,7 +174,7 @@ namespace Intuit.Applications.ProSeries.Utils.UI
 
             _buttonResponse =
                 (uint)
-                    System.Linq.Enumerable.Cast<System.Collections.DictionaryEntry>((System.Collections.IEnumerable)_ButtonPairList)
+                    _ButtonPairList.Cast<System.Collections.DictionaryEntry>()
                         .ElementAt(theIndex)
                         .Value;
             Close();
@@ -218,15 +218,15 @@ namespace Intuit.Applications.ProSeries.Utils.UI
             }
             else
             {
-                var theFortifierSize = _FillerColDef.ActualWidth;
+                var theFillerSize = _FillerColDef.ActualWidth;
 
                 // Halves the filler column's width each pass and takes it off MaxWidth, e.g. a
                 // 200-wide filler removes 100, then 50, 25 and so on while at least 2 remains and
                 // MaxWidth exceeds ActualWidth.
-                while (MaxWidth > ActualWidth && theFortifierSize >= Constants.kFillerColWidthDivisor)
+                while (MaxWidth > ActualWidth && theFillerSize >= Constants.kFillerColWidthDivisor)
                 {
-                    theFortifierSize /= Constants.kFillerColWidthDivisor;
-                    MaxWidth -= theFortifierSize;
+                    theFillerSize /= Constants.kFillerColWidthDivisor;
+                    MaxWidth -= theFillerSize;
                 }
             }
         }
@@ -501,7 +501,7 @@ namespace Intuit.Applications.ProSeries.Utils.UI
             }
             //do _'s
             var myAccessText = new AccessText();
-            myAccessText.Text = System.Linq.Enumerable.Cast<System.Collections.DictionaryEntry>((System.Collections.IEnumerable)_ButtonPairList)
+            myAccessText.Text = _ButtonPairList.Cast<System.Collections.DictionaryEntry>()
                         .ElementAt(buttonPairListIndex)
                         .Key.ToString();
 
@@ -542,10 +542,10 @@ namespace Intuit.Applications.ProSeries.Utils.UI
                     break;
                 case ButtonMargin.eLeft:
                 case ButtonMargin.eBoth:
-                    theButton.Margin = new Thickness(10, 0, 10, 0);
+                    theButton.Margin = new Thickness(Constants.kMargin, 0, Constants.kMargin, 0);
                     break;
                 case ButtonMargin.eRight:
-                    theButton.Margin = new Thickness(0, 0, 10, 0);
+                    theButton.Margin = new Thickness(0, 0, Constants.kMargin, 0);
                     break;
             }
             theButton.Click += OnDialogButtonClick;
