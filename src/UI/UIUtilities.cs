@@ -54,7 +54,7 @@ namespace Intuit.Applications.ProSeries.Utils.UI
                     messageOnFailureToLaunch = "Unable to launch your Internet browser";                
                 }
                 // Passes a zero parent handle, so the message is not owned by any window.
-                new ErrorMessageDialog(messageOnFailureToLaunch, "Please contact ProSeries Technical Support.", (IntPtr)0);
+                new ErrorMessageDialog(messageOnFailureToLaunch, "Please contact ProSeries Technical Support.", IntPtr.Zero);
             } 
         }
 
@@ -112,13 +112,13 @@ namespace Intuit.Applications.ProSeries.Utils.UI
                         case "\n":
                             return new LineBreak();
                         case "<Hyperlink>":
-                            string[] hyperPulses = remainder.Split(new char[] { ' ' });
-                            string uri = hyperPulses[0];
+                            string[] hyperlinkWords = remainder.Split(new char[] { ' ' });
+                            string uri = hyperlinkWords[0];
                             string text = null;
-                            for (int i = 1; i < hyperPulses.Count(); i++)
+                            for (int i = 1; i < hyperlinkWords.Count(); i++)
                             {
-                                text += hyperPulses[i];
-                                if ((i + 1) < hyperPulses.Count())
+                                text += hyperlinkWords[i];
+                                if ((i + 1) < hyperlinkWords.Count())
                                 {
                                     text += " ";
                                 }
@@ -126,7 +126,7 @@ namespace Intuit.Applications.ProSeries.Utils.UI
 
                             var link = new Hyperlink(Traverse(text))
                             {
-                                NavigateUri = new Uri((uri).ToString()),
+                                NavigateUri = new Uri(uri),
                                 ToolTip = text,
                                 TargetName = "_blank"
                             };
@@ -171,15 +171,15 @@ namespace Intuit.Applications.ProSeries.Utils.UI
             // The token runs from the first "<" to the first ">" after it, so a ">" before the tag
             // stays text.
             startIndex = value.IndexOf("<");
-            int testIndex = value.IndexOf(">", startIndex + 1);
+            int closeBracketIndex = value.IndexOf(">", startIndex + 1);
 
             if (startIndex < 0)
                 return false;
 
-            if (testIndex < 0)
+            if (closeBracketIndex < 0)
                 return false;
 
-            token = value.Substring(startIndex, testIndex - startIndex + 1);
+            token = value.Substring(startIndex, closeBracketIndex - startIndex + 1);
             if (token.EndsWith("/>"))
             {
                 endIndex = startIndex + token.Length;
@@ -191,27 +191,27 @@ namespace Intuit.Applications.ProSeries.Utils.UI
             string endToken = token.Insert(1, "/");
 
             int nestingLevel = 0;
-            int test1 = -1;
-            int test2 = -1;
+            int openTagIndex = -1;
+            int closeTagIndex = -1;
 
             int searchIndex = 0;
 
             do
             {
-                test1 = value.IndexOf(token, searchIndex);
-                test2 = value.IndexOf(endToken, searchIndex);
+                openTagIndex = value.IndexOf(token, searchIndex);
+                closeTagIndex = value.IndexOf(endToken, searchIndex);
 
                 // Counts nested opening tags of the same name so an inner close does not end the
                 // outer tag, e.g. "<Bold>a<Bold>b</Bold></Bold>" ends after the second close.
-                if ((test1 >= 0) && (test1 < test2))
+                if ((openTagIndex >= 0) && (openTagIndex < closeTagIndex))
                 {
                     nestingLevel++;
-                    searchIndex = test1 + token.Length;
+                    searchIndex = openTagIndex + token.Length;
                 }
-                else if ((test2 >= 0) && (nestingLevel > 0))
+                else if ((closeTagIndex >= 0) && (nestingLevel > 0))
                 {
                     nestingLevel--;
-                    searchIndex = test2 + endToken.Length;
+                    searchIndex = closeTagIndex + endToken.Length;
                 }
                 else
                 {
