@@ -57,8 +57,7 @@ namespace Intuit.Applications.ProSeries.Utils.UI
         /// <returns>The return value from the function run</returns>
         public object DisplayWaitingDialog(Func<Object> funcToRun, IntPtr parent)
         {
-            WaitingWindow waitingWindow;
-            waitingWindow = new WaitingWindow(funcToRun, true);
+            WaitingWindow waitingWindow = new WaitingWindow(funcToRun, true);
             System.Windows.Interop.WindowInteropHelper helper = new System.Windows.Interop.WindowInteropHelper(waitingWindow);
             helper.Owner = parent;
             // ShowDialog blocks until the waiting window closes, and that window runs funcToRun
